@@ -23,7 +23,7 @@ public class AnalyticsHelper : MonoBehaviour
 
     public static void LogMissionCompleted(string level_id, int distance, string car_id, int car_health_level)
     {
-        var name = "GameOver";
+        var name = "MissionCompleted";
         var data = new Dictionary<string, object>
         {
             { "level_id", level_id },

@@ -34,6 +34,13 @@ public class AnalyticsHelperTests
     }
 
     [Fact]
+    public void MissionCompletedIsNotLoggedAsGameOver()
+    {
+        AnalyticsHelper.LogMissionCompleted("canyon_4", 56, "buggy", 0);
+        AssertLastSentToBoth("MissionCompleted", ("level_id", "canyon_4"), ("car_id", "buggy"), ("car_health_level", 0), ("distance", 56));
+    }
+
+    [Fact]
     public void PurchasesCarryTheirOwnNamesAndValues()
     {
         AnalyticsHelper.LogBuyCar("buggy");
