@@ -15,7 +15,9 @@ public class AnalyticsHelperTests
         FirebaseAnalytics.Events.Clear();
     }
 
-    // Unity gets each value with its own type, Firebase gets it as text, both in the same order.
+    /// <summary>
+    /// Unity gets each value with its own type, Firebase gets it as text, both in the same order.
+    /// </summary>
     private static void AssertLastSentToBoth(string name, params (string Key, object Value)[] data)
     {
         var unity = AnalyticsEvent.Events.Last();
